@@ -141,8 +141,12 @@ namespace RolePlay_Manager
 
         private void RPMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // This ends the whole application, which also closes any open preview windows.
-            Application.Exit();
+            // This ends the whole application, which also closes any open preview windows. When
+            // Application.Exit is already closing the forms, it is not called again.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            {
+                Application.Exit();
+            }
         }
 
         private void btnPreview_Click(object sender, EventArgs e)
