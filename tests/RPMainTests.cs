@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using RolePlay_Manager;
 using Xunit;
 
 // Windows Forms under Mono wants one thread.
