@@ -104,6 +104,7 @@ namespace RolePlay_Manager
             // This blocks until the dialog closes. The new markers apply only to lines entered
             // afterwards.
             settings.ShowDialog();
+            settings.Dispose();
 
         }
 
